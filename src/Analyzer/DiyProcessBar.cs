@@ -61,12 +61,13 @@ namespace Analyzer
             set
             {
                 if( value < 0 )
-                    min = 0;
+                    value = 0;
                 if( max < value )
                     max = value;
                 min = value;
                 if( val < min )
                     val = min;
+                Value = val;
 
                 Invalidate();
             }
@@ -91,6 +92,7 @@ namespace Analyzer
                 max = value;
                 if( val > max )
                     val = max;
+                Value = val;
                 Invalidate();
             }
         }
@@ -111,7 +113,7 @@ namespace Analyzer
             {
 
                 val = value < min ? min : ( value > max ? max : value );
-                float rec = (float)( val - min ) / (float)( max - min );
+                float rec = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
                 Text = string.Format( "{0}%",(rec*100).ToString("0.")  );
                 InitBox();
                 Invalidate();
@@ -230,8 +232,10 @@ namespace Analyzer
         /// <param name="g"></param>
         protected virtual void PaintBorder( Graphics g )
         {
-            Pen pen = new Pen( BorderColor, (float)BorderWidth );
-            g.DrawRectangle( pen, borderbox );
+            using( Pen pen = new Pen( BorderColor, (float)BorderWidth ) )
+            {
+                g.DrawRectangle( pen, borderbox );
+            }
         }
 
         protected void PaintText( Graphics g )
@@ -268,6 +272,17 @@ namespace Analyzer
             PaintBorder( g );
         }
 
+        /// <summary>
+        /// Handles OnResize event
+        /// </summary>
+        /// <param name="e"></param>
+        protected override void OnResize( System.EventArgs e )
+        {
+            base.OnResize( e );
+            InitBox();
+            Invalidate();
+        }
+
         protected virtual void InitBox()
         {
             Rectangle rec = this.ClientRectangle;
@@ -277,7 +292,7 @@ namespace Analyzer
 
             #region set progressbox
 
-            float percent = (float)( val - min ) / (float)( max - min );
+            float percent = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
             rec.X = rec.X + this.ProgressPadding+BorderWidth;
             rec.Y = rec.Y + this.ProgressPadding + BorderWidth;
             rec.Width = (int)(rec.Width * percent)-(ProgressPadding+BorderWidth)*2;

@@ -112,7 +112,7 @@ namespace Analyzer
         {
             Rectangle rec = this.ClientRectangle;
 
-            int borderWidth = this.borderpainter.BorderWidth;
+            int borderWidth = ( this.borderpainter != null ) ? this.borderpainter.BorderWidth : 0;
 
             borderbox = ( borderWidth % 2 == 0 ) ? rec :
                 new Rectangle( 0, 0, Width - 1, Height - 1 );
@@ -125,7 +125,7 @@ namespace Analyzer
 
             #region set progressbox
 
-            float percent = (float)( val - min ) / (float)( max - min );
+            float percent = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
             rec.X = rec.X + this.ProgressPadding + borderWidth;
             rec.Y = rec.Y + this.ProgressPadding + borderWidth;
             rec.Width = (int)( rec.Width * percent ) - ( ProgressPadding + borderWidth ) * 2;

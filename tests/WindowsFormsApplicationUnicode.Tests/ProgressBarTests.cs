@@ -20,6 +20,8 @@ namespace WindowsFormsApplicationUnicode.Tests
         public void DiyProcessBar_ClampsValue_AndFillsUpToIt()
         {
             DiyProcessBar bar = new DiyProcessBar { Size = new Size(100, 20), ProgressBackColor = Color.Red };
+            using (Bitmap bmp = Draw(bar))
+                Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(0, 10).ToArgb());
             bar.Value = 150;
             Assert.Equal(100, bar.Value);
             Assert.Equal("100%", bar.Text);
@@ -60,6 +62,15 @@ namespace WindowsFormsApplicationUnicode.Tests
                 Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(0, 10).ToArgb());
                 Assert.Equal(Color.Magenta.ToArgb(), bmp.GetPixel(20, 10).ToArgb());
             }
+
+            bar.Size = new Size(200, 20);
+            using (Bitmap bmp = Draw(bar))
+                Assert.Equal(Color.Magenta.ToArgb(), bmp.GetPixel(90, 10).ToArgb());
+
+            bar.BorderPainter = null;
+            bar.Value = 60;
+            using (Bitmap bmp = Draw(bar))
+                Assert.Equal(Color.Magenta.ToArgb(), bmp.GetPixel(0, 10).ToArgb());
         }
 
         private class SolidPainter : IProgressPainter
