@@ -113,8 +113,8 @@ namespace Analyzer
             {
 
                 val = value < min ? min : ( value > max ? max : value );
-                float rec = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
-                Text = string.Format( "{0}%",(rec*100).ToString("0.")  );
+                float percent = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
+                Text = string.Format( "{0}%",(percent*100).ToString("0.")  );
                 InitBox();
                 Invalidate();
             }
