@@ -113,7 +113,7 @@ namespace Analyzer
             {
 
                 val = value < min ? min : ( value > max ? max : value );
-                float percent = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
+                float percent = ( max == min ) ? 0 : (float)( val - min ) / ( max - min );
                 Text = string.Format( "{0}%",(percent*100).ToString("0.")  );
                 InitBox();
                 Invalidate();
@@ -232,7 +232,7 @@ namespace Analyzer
         /// <param name="g"></param>
         protected virtual void PaintBorder( Graphics g )
         {
-            using( Pen pen = new Pen( BorderColor, (float)BorderWidth ) )
+            using( Pen pen = new Pen( BorderColor, BorderWidth ) )
             {
                 g.DrawRectangle( pen, borderbox );
             }
@@ -292,7 +292,7 @@ namespace Analyzer
 
             #region set progressbox
 
-            float percent = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
+            float percent = ( max == min ) ? 0 : (float)( val - min ) / ( max - min );
             rec.X = rec.X + this.ProgressPadding+BorderWidth;
             rec.Y = rec.Y + this.ProgressPadding + BorderWidth;
             rec.Width = (int)(rec.Width * percent)-(ProgressPadding+BorderWidth)*2;

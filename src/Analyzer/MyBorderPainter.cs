@@ -55,7 +55,7 @@ namespace Analyzer
         /// <param name="g"></param>
         public void PaintBorder(Rectangle box, Graphics g)
         {
-            using (Pen pen = new Pen(BorderColor, (float)BorderWidth))
+            using (Pen pen = new Pen(BorderColor, BorderWidth))
             {
                 g.DrawRectangle(pen, box);
             }

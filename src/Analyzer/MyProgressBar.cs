@@ -125,7 +125,7 @@ namespace Analyzer
 
             #region set progressbox
 
-            float percent = ( max == min ) ? 0 : (float)( val - min ) / (float)( max - min );
+            float percent = ( max == min ) ? 0 : (float)( val - min ) / ( max - min );
             rec.X = rec.X + this.ProgressPadding + borderWidth;
             rec.Y = rec.Y + this.ProgressPadding + borderWidth;
             rec.Width = (int)( rec.Width * percent ) - ( ProgressPadding + borderWidth ) * 2;
